@@ -72,8 +72,7 @@ namespace CRC_check_lib
         public byte[] StrToByte(string strinput)
         {
             // Characters outside ASCII become '?' bytes.
-            byte[] bstr = Encoding.ASCII.GetBytes(strinput);
-            return bstr;
+            return Encoding.ASCII.GetBytes(strinput);
         }
     }
 }
